@@ -1,5 +1,4 @@
 using System.Data;
-using System.Management.Automation;
 
 namespace ExtendedEventsManager.Library.PowerShell
 {
