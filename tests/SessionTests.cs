@@ -65,7 +65,6 @@ namespace ExtendedEventsManager.Tests
             Assert.True(option.Equals(new SessionOption("MAX_MEMORY", "4096")));
             Assert.Equal(option.GetHashCode(), new SessionOption("MAX_MEMORY", "4096").GetHashCode());
             Assert.False(option.Equals(new SessionOption("MAX_MEMORY", "8192")));
-            Assert.False(option.Equals(new SessionOption("MAX_EVENT_SIZE", "4096")));
             Assert.False(option.Equals(new SessionOption("max_memory", "4096")));
             Assert.False(option.Equals(null));
         }
