@@ -71,10 +71,10 @@ namespace ExtendedEventsManager.Library
                     if (xChild.Name == "Actions")
                     {
                         //loop through all the actions
-                        foreach (XmlNode xEvent in xChild.ChildNodes)
+                        foreach (XmlNode xAction in xChild.ChildNodes)
                         {
                             //add an action
-                            sessionEvt.AddAction(xEvent.Attributes["name"].Value);
+                            sessionEvt.AddAction(xAction.Attributes["name"].Value);
                         }
                     }
                 }
