@@ -8,7 +8,7 @@ namespace ExtendedEventsManager.Library
         /// <summary>
         /// True when the value reads as a whole number, so "4096" gives true and "4 MB" false.
         /// </summary>
-        internal static bool ToInt(string value)
+        internal static bool IsInt(string value)
         {
             int result;
             return int.TryParse(value, out result);

@@ -69,10 +69,10 @@ namespace ExtendedEventsManager.Library
             switch (_name)
             {
                 case "MAX_MEMORY":
-                    // A value without a KB or MB suffix, or one for which Converter.ToInt is true,
+                    // A value without a KB or MB suffix, or one for which Converter.IsInt is true,
                     // gets KB appended. For example, "4096" scripts as "MAX_MEMORY = 4096KB, ",
                     // while "4 MB" is kept as written.
-                    if ((!_value.Trim().EndsWith("KB") && !_value.Trim().EndsWith("MB")) || Converter.ToInt(_value))
+                    if ((!_value.Trim().EndsWith("KB") && !_value.Trim().EndsWith("MB")) || Converter.IsInt(_value))
                     {
                        return string.Format("{0} = {1}KB, ", _name, _value);
                     }
@@ -82,7 +82,7 @@ namespace ExtendedEventsManager.Library
                     }
 
                 case "MAX_EVENT_SIZE":
-                    if ((!_value.Trim().EndsWith("KB") && !_value.Trim().EndsWith("MB")) || Converter.ToInt(_value))
+                    if ((!_value.Trim().EndsWith("KB") && !_value.Trim().EndsWith("MB")) || Converter.IsInt(_value))
                     { 
                         return string.Format("{0} = {1}KB, ", _name, _value);
                     }
@@ -92,8 +92,8 @@ namespace ExtendedEventsManager.Library
                     }
                 case "MAX_DISPATCH_LATENCY":
                     // A bare number gets SECONDS appended, for example "5" becomes "5 SECONDS".
-                    // Values ending in SECONDS or INFINITE are kept unless Converter.ToInt holds.
-                    if ((!_value.Trim().EndsWith("SECONDS") && !_value.Trim().EndsWith("INFINITE")) || Converter.ToInt(_value))
+                    // Values ending in SECONDS or INFINITE are kept unless Converter.IsInt holds.
+                    if ((!_value.Trim().EndsWith("SECONDS") && !_value.Trim().EndsWith("INFINITE")) || Converter.IsInt(_value))
                     {
                         return string.Format("{0} = {1} SECONDS, ", _name, _value); 
                     }
