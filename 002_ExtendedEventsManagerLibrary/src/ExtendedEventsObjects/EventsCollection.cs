@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Xml;
-using ExtendedEventsManager.Library.ExtendedEventsObjects;
 
 namespace ExtendedEventsManager.Library.ExtendedEventsObjects
 {
@@ -49,9 +48,7 @@ namespace ExtendedEventsManager.Library.ExtendedEventsObjects
 
                 if (xmlNode.Name == "Channel")
                 {
-                    Channel channel = ExtendedEventsManager.Library.ExtendedEventsObjects.Channel.GetChannel(xmlNode);
-
-                    _channels.Add(channel);
+                    _channels.Add(Channel.GetChannel(xmlNode));
                 }
                 
             }
