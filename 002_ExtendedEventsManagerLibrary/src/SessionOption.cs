@@ -26,13 +26,9 @@ namespace ExtendedEventsManager.Library
                 return false;
             }
 
-            bool namesMatch = target._name == this._name;
-
-            bool valuesMatch = target._value == this._value;
-
-            if (namesMatch)
+            if (target._name == this._name)
             {
-                return valuesMatch;
+                return target._value == this._value;
             }
 
             return false;
